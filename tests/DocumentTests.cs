@@ -19,5 +19,164 @@ namespace File_Handling.Tests
             Assert.True(form.pic1.AllowDrop);
             Assert.Equal(50, form.trackBar.Value);
         }
+
+        [Fact]
+        public void EachChangeAddsOneStarAndSavingClearsIt()
+        {
+            form.sve1.FileName = PathOf("doc.fhcs");
+            string title = PathOf("doc");
+            var changes = new Action[]
+            {
+                () => form.txtTextBox.Text = "typed",
+                () => form.rdo2.PerformClick(),
+                () => form.chk1.Checked = true,
+                () => form.cbo1.SelectedIndex = 1,
+                () => form.trackBar_Scroll(form.trackBar, EventArgs.Empty),
+            };
+            foreach (Action change in changes)
+            {
+                form.SaveToolStripMenuItem_Click(null, EventArgs.Empty);
+                Assert.Equal(title, form.Text);
+                change();
+                form.txtTextBox.Text += "!";
+                Assert.Equal(title + "*", form.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveWritesOneValueALineAndOpenBringsThemBack()
+        {
+            string file = PathOf("doc.fhcs");
+            form.pic1_DragDrop(form.pic1, Drag(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.FileDrop, new[] { ImageFile("red.png", 3, 2) })));
+            form.txtTextBox.Text = "hello";
+            form.rdo2.PerformClick();
+            form.chk1.Checked = true;
+            form.cbo1.SelectedIndex = 2;
+            form.trackBar.Value = 70;
+            form.sve1.FileName = file;
+            form.ToolStripSaveButton_Click(null, EventArgs.Empty);
+
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(new[] { "hello", "False", "True", "True", "Linux", "86", "77", "True" }, lines.Take(8));
+            Assert.Equal("70", lines[9]);
+            Assert.Equal(10, lines.Length);
+            Assert.Equal(file.Substring(0, file.Length - 5), form.Text);
+
+            form.txtTextBox.Text = "other";
+            form.rdo1.PerformClick();
+            form.chk1.Checked = false;
+            form.cbo1.SelectedIndex = 0;
+            form.CutToolStripMenuItem_Click(null, EventArgs.Empty);
+            form.trackBar.Value = 10;
+            form.open1.FileName = file;
+            form.getData();
+
+            Assert.Equal("hello", form.txtTextBox.Text);
+            Assert.True(form.rdo2.Checked);
+            Assert.False(form.rdo1.Checked);
+            Assert.True(form.chk1.Checked);
+            Assert.Equal("Linux", form.cbo1.Text);
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)form.pic1.Image).GetPixel(0, 0).ToArgb());
+            Assert.Equal(new Size(3, 2), form.pic1.Image.Size);
+            Assert.Equal(70, form.trackBar.Value);
+            Assert.Equal(file.Substring(0, file.Length - 5), form.Text);
+
+            // The opened file is the one that Save writes to next.
+            form.txtTextBox.Text = "changed after open";
+            form.SaveToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.Equal("changed after open", File.ReadAllLines(file)[0]);
+        }
+
+        [Fact]
+        public void OpenReadsAFileWithoutAPictureAndRefusesAMalformedOne()
+        {
+            form.open1.FileName = PathOf("plain.fhcs");
+            File.WriteAllLines(form.open1.FileName, new[] { "text", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+            form.getData();
+            Assert.Null(form.pic1.Image);
+            Assert.False(form.CutToolStripMenuItem.Enabled);
+            Assert.Equal(new Size(90, 80), form.pic1.Size);
+            Assert.Equal(30, form.trackBar.Value);
+            Assert.DoesNotContain("*", form.Text);
+
+            form.SaveToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.Equal(new[] { "90", "80", "False", "30" }, File.ReadAllLines(form.open1.FileName).Skip(5));
+
+            File.WriteAllLines(form.open1.FileName, new[] { "text", "yes" });
+            Assert.Throws<FormatException>(() => form.getData());
+        }
+
+        [Fact]
+        public void OpenWithUnsavedChangesWarnsAndCancelKeepsTheDocument()
+        {
+            form.txtTextBox.Text = "unsaved";
+            form.OpenToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.True(IsOpen<frmOpenWarning>());
+
+            frmOpenWarning.Default.btnCancel_Click(null, EventArgs.Empty);
+            Assert.False(IsOpen<frmOpenWarning>());
+            Assert.Equal("unsaved", form.txtTextBox.Text);
+            Assert.Equal("File Handling*", form.Text);
+        }
+
+        [Fact]
+        public void CloseWithNothingChangedEndsAtOnce()
+        {
+            bool closed = false;
+            form.FormClosed += (sender, e) => closed = true;
+            form.btnClose_Click(null, EventArgs.Empty);
+            Assert.True(closed);
+            Assert.False(IsOpen<frmSaveWarning>());
+        }
+
+        [Fact]
+        public void CloseWithUnsavedChangesWarnsAndCancelOrNoDecide()
+        {
+            bool closed = false;
+            form.FormClosed += (sender, e) => closed = true;
+            form.txtTextBox.Text = "unsaved";
+
+            form.CloseToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.False(closed);
+            Assert.True(IsOpen<frmSaveWarning>());
+            frmSaveWarning.Default.btnCancel_Click(null, EventArgs.Empty);
+            Assert.False(IsOpen<frmSaveWarning>());
+            Assert.False(closed);
+
+            form.Close();
+            Assert.True(IsOpen<frmSaveWarning>());
+            frmSaveWarning.Default.btnNoSave_Click(null, EventArgs.Empty);
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void CloseWarningYesSavesToTheKnownFileAndEnds()
+        {
+            bool closed = false;
+            form.FormClosed += (sender, e) => closed = true;
+            form.sve1.FileName = PathOf("doc.fhcs");
+            form.txtTextBox.Text = "keep me";
+
+            form.btnClose_Click(null, EventArgs.Empty);
+            frmSaveWarning.Default.btnYesSave_Click(null, EventArgs.Empty);
+            Assert.True(closed);
+            Assert.Equal("keep me", File.ReadAllLines(form.sve1.FileName)[0]);
+        }
+
+        [Fact]
+        public void TheTitleIsTheFileNameOfAWindowsPath()
+        {
+            Assert.Equal("notes", form.getFileName(@"C:\docs\notes.fhcs"));
+            Assert.Equal("my.notes", form.getFileName(@"C:\docs.old\my.notes.fhcs"));
+        }
+
+        [Fact]
+        public void AboutOpensAndItsButtonClosesIt()
+        {
+            form.AboutFileHandlingToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.True(IsOpen<frmAbout>());
+            frmAbout.Default.Button1_Click(null, EventArgs.Empty);
+            Assert.False(IsOpen<frmAbout>());
+        }
     }
 }
