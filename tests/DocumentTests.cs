@@ -47,7 +47,7 @@ namespace File_Handling.Tests
         public void SaveWritesOneValueALineAndOpenBringsThemBack()
         {
             string file = PathOf("doc.fhcs");
-            form.pic1_DragDrop(form.pic1, Drag(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.FileDrop, new[] { ImageFile("red.png", 3, 2) })));
+            form.pic1_DragDrop(form.pic1, FileDrag(ImageFile("red.png", 3, 2)));
             form.txtTextBox.Text = "hello";
             form.rdo2.PerformClick();
             form.chk1.Checked = true;

@@ -47,6 +47,8 @@ namespace File_Handling.Tests
         protected static DragEventArgs Drag(IDataObject data) =>
             new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
 
+        protected static DragEventArgs FileDrag(string path) => Drag(new DataObject(DataFormats.FileDrop, new[] { path }));
+
         protected static bool IsOpen<T>() where T : Form => Application.OpenForms.OfType<T>().Any(f => f.Visible);
 
         // Runs the action and closes the message box it shows from a timer of this thread; returns the box's text, or null.

@@ -19,7 +19,7 @@ namespace File_Handling.Tests
         [Fact]
         public void DragEnterTakesOnlyAFileList()
         {
-            DragEventArgs files = Drag(new DataObject(DataFormats.FileDrop, new[] { "a.png" }));
+            DragEventArgs files = FileDrag("a.png");
             DragEventArgs text = Drag(new DataObject(DataFormats.Text, "a.png"));
             form.pic1_DragEnter(form.pic1, files);
             form.pic1_DragEnter(form.pic1, text);
@@ -30,12 +30,12 @@ namespace File_Handling.Tests
         [Fact]
         public void DroppedImagesAreZoomedWhenLargerAndCentredWhenSmaller()
         {
-            form.pic1_DragDrop(form.pic1, Drag(new DataObject(DataFormats.FileDrop, new[] { ImageFile("large.png", 200, 50) })));
+            form.pic1_DragDrop(form.pic1, FileDrag(ImageFile("large.png", 200, 50)));
             Assert.Equal(PictureBoxSizeMode.Zoom, form.pic1.SizeMode);
             Assert.Equal(new Size(200, 50), form.pic1.Image.Size);
             Assert.Equal("File Handling*", form.Text);
 
-            form.pic1_DragDrop(form.pic1, Drag(new DataObject(DataFormats.FileDrop, new[] { ImageFile("small.png", 20, 10) })));
+            form.pic1_DragDrop(form.pic1, FileDrag(ImageFile("small.png", 20, 10)));
             Assert.Equal(PictureBoxSizeMode.CenterImage, form.pic1.SizeMode);
             Assert.Equal(new Size(20, 10), form.pic1.Image.Size);
         }
@@ -46,7 +46,7 @@ namespace File_Handling.Tests
             File.WriteAllText(PathOf("notes.txt"), "not a picture");
             Image before = form.pic1.Image;
 
-            string message = MessageShownBy(() => form.pic1_DragDrop(form.pic1, Drag(new DataObject(DataFormats.FileDrop, new[] { PathOf("notes.txt") }))));
+            string message = MessageShownBy(() => form.pic1_DragDrop(form.pic1, FileDrag(PathOf("notes.txt"))));
             Assert.Equal("File is not a bitmap image", message);
             Assert.Same(before, form.pic1.Image);
 
