@@ -60,7 +60,7 @@ namespace File_Handling.Tests
             Assert.Equal(new[] { "hello", "False", "True", "True", "Linux", "86", "77", "True" }, lines.Take(8));
             Assert.Equal("70", lines[9]);
             Assert.Equal(10, lines.Length);
-            Assert.Equal(file.Substring(0, file.Length - 5), form.Text);
+            Assert.Equal(PathOf("doc"), form.Text);
 
             form.txtTextBox.Text = "other";
             form.rdo1.PerformClick();
@@ -79,7 +79,7 @@ namespace File_Handling.Tests
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)form.pic1.Image).GetPixel(0, 0).ToArgb());
             Assert.Equal(new Size(3, 2), form.pic1.Image.Size);
             Assert.Equal(70, form.trackBar.Value);
-            Assert.Equal(file.Substring(0, file.Length - 5), form.Text);
+            Assert.Equal(PathOf("doc"), form.Text);
 
             // The opened file is the one that Save writes to next.
             form.txtTextBox.Text = "changed after open";
