@@ -117,9 +117,12 @@ namespace File_Handling
             InitializeComponent();
 
             // The first form built also becomes the shared instance, so a form created with new is
-            // what Default returns.
+            // what Default returns until it is closed.
             if (defaultInstance == null)
+            {
                 defaultInstance = this;
+                FormClosed += defaultInstance_FormClosed;
+            }
         }
 
         //This function closes the about form

@@ -471,7 +471,7 @@ namespace File_Handling
         /// While this is true, the title carries a "*" and closing or opening first shows a warning
         /// form.
         /// </summary>
-        bool changed = false;
+        internal bool changed = false;
         /// <summary>
         /// Starts true because the designer loads a resource image into pic1.
         /// </summary>
@@ -507,7 +507,10 @@ namespace File_Handling
             // Routing the first instance into Default means the warning forms, which go through
             // frmFileHandling.Default, reach this same main form.
             if (defaultInstance == null)
+            {
                 defaultInstance = this;
+                FormClosed += defaultInstance_FormClosed;
+            }
         }
 
         //This function handles closing the program from the Close button
@@ -531,10 +534,8 @@ namespace File_Handling
         //This function opens the Save As dialog box and saves accordingly
         private void saveAsDocument(bool closeForm)
         {
-            // The dialog result is not checked. Saving goes ahead whenever FileName is not empty,
-            // and that includes a name kept from an earlier save or open.
-            sve1.ShowDialog();
-            if (sve1.FileName != "")
+            // FileName keeps a name from an earlier save or open after a cancel, so only OK saves.
+            if (sve1.ShowDialog() == DialogResult.OK)
             { 
                 saveData(closeForm);
             }
@@ -563,8 +564,7 @@ namespace File_Handling
             }
             else
             {
-                open1.ShowDialog();
-                if (open1.FileName != "")
+                if (open1.ShowDialog() == DialogResult.OK)
                 {
                     getData();
                 }
@@ -745,12 +745,11 @@ namespace File_Handling
             // These filters are set at load and replace the designer's values.
             sve1.Filter = "FHCS file|*.fhcs|All files|*.txt";
             open1.Filter = filetype;
-            // Interaction.Command returns the raw command-line arguments. Substring(1, Length - 2)
-            // strips the first and last characters, so the path is assumed to be wrapped in double
-            // quotes.
+            // Interaction.Command returns the raw command-line arguments: the path, wrapped in
+            // double quotes when Windows' file association passes it. Trim drops those quotes.
             if(Interaction.Command() != "")
             {
-                open1.FileName = Interaction.Command().Substring(1, Interaction.Command().Length-2);
+                open1.FileName = Interaction.Command().Trim('"');
                 getData();
             }
             // This runs after getData, so a file opened from the command line supplies the size
@@ -767,40 +766,50 @@ namespace File_Handling
         public void getData()
         {
             // A missing line or a malformed value makes Parse throw. ReadLine returns null at the
-            // end of the file.
+            // end of the file. The catch closes the file and reports it, and the title and the
+            // save target stay as they were.
             StreamReader inputFile = new StreamReader(open1.FileName);
-            txtTextBox.Text = inputFile.ReadLine();
-            rdo1.Checked = bool.Parse(inputFile.ReadLine());
-            rdo2.Checked = bool.Parse(inputFile.ReadLine());
-            chk1.Checked = bool.Parse(inputFile.ReadLine());
-            cbo1.Text = inputFile.ReadLine();
-            pic1.Width = int.Parse(inputFile.ReadLine());
-            // The loaded size is copied back into the fields, so the next save and the zoom check
-            // use it.
-            pictureWidth = pic1.Width;
-            pic1.Height = int.Parse(inputFile.ReadLine());
-            pictureHeight = pic1.Height;
-            string hasImage = inputFile.ReadLine();
-            if (hasImage == "True")
+            try
             {
-                pic1.Image = StringToBitmap(inputFile.ReadLine());
-                hasPicture = true;
+                txtTextBox.Text = inputFile.ReadLine();
+                rdo1.Checked = bool.Parse(inputFile.ReadLine());
+                rdo2.Checked = bool.Parse(inputFile.ReadLine());
+                chk1.Checked = bool.Parse(inputFile.ReadLine());
+                cbo1.Text = inputFile.ReadLine();
+                pic1.Width = int.Parse(inputFile.ReadLine());
+                // The loaded size is copied back into the fields, so the next save and the zoom
+                // check use it.
+                pictureWidth = pic1.Width;
+                pic1.Height = int.Parse(inputFile.ReadLine());
+                pictureHeight = pic1.Height;
+                string hasImage = inputFile.ReadLine();
+                if (hasImage == "True")
+                {
+                    pic1.Image = StringToBitmap(inputFile.ReadLine());
+                    addImage();
+                }
+                else
+                {
+                    // removeImage and addImage call changeMade, but the lines below reset changed
+                    // and the title, so a load always ends unchanged.
+                    removeImage();
+                }
+                // A value outside 0 to trackBar.Maximum throws ArgumentOutOfRangeException.
+                trackBar.Value = int.Parse(inputFile.ReadLine());
+                Invalidate(theCircleFill);
+                Invalidate(theCircleEdge);
+                inputFile.Close();
+                Text = getFileName(open1.FileName);
+                // The opened file becomes the save target, so Save then overwrites it without
+                // asking.
+                sve1.FileName = open1.FileName;
+                changed = false;
             }
-            else
+            catch (Exception)
             {
-                // removeImage calls changeMade, but the lines below reset changed and the title,
-                // so a load always ends unchanged.
-                removeImage();
+                inputFile.Close();
+                Interaction.MsgBox("File is not an FHCS file", MsgBoxStyle.Exclamation, formName);
             }
-            // A value outside 0 to trackBar.Maximum throws ArgumentOutOfRangeException.
-            trackBar.Value = int.Parse(inputFile.ReadLine());
-            Invalidate(theCircleFill);
-            Invalidate(theCircleEdge);
-            inputFile.Close();
-            Text = getFileName(open1.FileName);
-            // The opened file becomes the save target, so Save then overwrites it without asking.
-            sve1.FileName = open1.FileName;
-            changed = false;
         }
 
         //This function takes a base 64 string and gets the bitmap from it - it is the inverse function of BitmapToString()
@@ -903,16 +912,17 @@ namespace File_Handling
             {
                 if (!String.IsNullOrEmpty(path))
                 {
-                    // The image is loaded only as a test. Image.FromFile throws
-                    // OutOfMemoryException for a file that is not a recognised image.
-                    Image img = Image.FromFile(path);
+                    // The image is loaded only as a test, and released at once. Image.FromFile
+                    // throws OutOfMemoryException for a file that is not a recognised image, and
+                    // FileNotFoundException for one that is gone.
+                    Image.FromFile(path).Dispose();
                 }
                 else
                 {
                     return false;
                 }
             }
-            catch (OutOfMemoryException)
+            catch (Exception)
             {
                 return false;
             }
@@ -1006,8 +1016,7 @@ namespace File_Handling
 
         public void SaveImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            sveImage1.ShowDialog();
-            if (sveImage1.FileName != "")
+            if (sveImage1.ShowDialog() == DialogResult.OK)
             {
                 pic1.Image.Save(sveImage1.FileName);
             }

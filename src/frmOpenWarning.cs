@@ -140,26 +140,30 @@ namespace File_Handling
         {
             InitializeComponent();
 
-            // The first instance built also becomes the shared one returned by Default.
+            // The first instance built also becomes the shared one returned by Default until it
+            // closes.
             if (defaultInstance == null)
+            {
                 defaultInstance = this;
+                FormClosed += defaultInstance_FormClosed;
+            }
         }
 
         //This function appraoches save the prompt form, saves and then opens the content
         public void btnYes_Click(object sender, EventArgs e)
         {
-            // If no file name is known yet, this shows Save As. Cancelling that saves nothing, but
-            // the open dialog below still follows.
+            // If no file name is known yet, this shows Save As. Cancelling that saves nothing, and
+            // then nothing is opened and this warning stays open.
             frmFileHandling.Default.saveDocument(false);
+            if (frmFileHandling.Default.changed)
+                return;
             //Open dialog box
-            frmFileHandling.Default.open1.ShowDialog();
-            // open1.FileName keeps the last path used, so it stays non-empty after a cancel once a
-            // file has been opened.
-            if (frmFileHandling.Default.open1.FileName != "")
+            // open1.FileName keeps the last path used after a cancel, so only OK opens it.
+            if (frmFileHandling.Default.open1.ShowDialog() == DialogResult.OK)
             {
                 frmFileHandling.Default.getData();
             }
-            // This warning closes whether or not a file was loaded.
+            // Once saved, this warning closes whether or not a file was loaded.
             Close();
         }
 
@@ -167,8 +171,7 @@ namespace File_Handling
         public void btnNo_Click(object sender, EventArgs e)
         {
             //Open dialog box
-            frmFileHandling.Default.open1.ShowDialog();
-            if (frmFileHandling.Default.open1.FileName != "")
+            if (frmFileHandling.Default.open1.ShowDialog() == DialogResult.OK)
             {
                 frmFileHandling.Default.getData();
                 // The warning closes only after a file is loaded. Otherwise it stays open so the

@@ -139,15 +139,18 @@ namespace File_Handling
             InitializeComponent();
 
             if (defaultInstance == null)
+            {
                 defaultInstance = this;
+                FormClosed += defaultInstance_FormClosed;
+            }
         }
 
         //This function approaches the save prompt window, saving the document and then closing
         public void btnYesSave_Click(object sender, EventArgs e)
         {
             // Passing true makes saveData clear changed and then close the main form, which
-            // FormClosing now allows. If the Save As dialog ends with no file name, nothing is
-            // saved and both forms stay open.
+            // FormClosing now allows. If the Save As dialog is cancelled, nothing is saved and both
+            // forms stay open.
             frmFileHandling.Default.saveDocument(true);
         }
 

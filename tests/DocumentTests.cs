@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace File_Handling.Tests
@@ -18,6 +20,44 @@ namespace File_Handling.Tests
             Assert.NotNull(form.pic1.Image);
             Assert.True(form.pic1.AllowDrop);
             Assert.Equal(50, form.trackBar.Value);
+        }
+
+        [Fact]
+        public void StartWithAFileOpensIt()
+        {
+            // As Windows' file association passes it, and as a plain path; each file has a name of its own.
+            foreach (bool quoted in new[] { true, false })
+            {
+                string name = quoted ? "quoted" : "plain", file = PathOf(name + ".fhcs");
+                File.WriteAllLines(file, new[] { "text", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+                string argument = quoted ? "\\\"" + file + "\\\"" : file;
+                using (Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(frmFileHandling).Assembly.Location + "\" " + argument) { UseShellExecute = false }))
+                {
+                    try
+                    {
+                        // The title is the path without its extension, as getFileName leaves a path with '/'.
+                        Assert.True(WindowTitled(PathOf(name)), argument);
+                    }
+                    finally
+                    {
+                        if (!program.HasExited)
+                            program.Kill();
+                    }
+                }
+            }
+        }
+
+        private static bool WindowTitled(string title)
+        {
+            for (int tries = 0; tries < 100; tries++)
+            {
+                var windows = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (Process list = Process.Start(windows))
+                    if (list.StandardOutput.ReadToEnd().Contains("\"" + title + "\""))
+                        return true;
+                Thread.Sleep(200);
+            }
+            return false;
         }
 
         [Fact]
@@ -41,6 +81,17 @@ namespace File_Handling.Tests
                 form.txtTextBox.Text += "!";
                 Assert.Equal(title + "*", form.Text);
             }
+        }
+
+        [Fact]
+        public void SaveAsAsksForANameAndCancelWritesNothing()
+        {
+            form.sve1.FileName = PathOf("doc.fhcs");
+            form.SaveToolStripMenuItem_Click(null, EventArgs.Empty);
+            form.txtTextBox.Text = "not saved";
+            Assert.Equal(new[] { "Save Document" }, DialogsShownBy(() => form.ToolStripSaveASButton_Click(null, EventArgs.Empty)));
+            Assert.Equal("", File.ReadAllLines(PathOf("doc.fhcs"))[0]);
+            Assert.Equal(PathOf("doc") + "*", form.Text);
         }
 
         [Fact]
@@ -103,7 +154,36 @@ namespace File_Handling.Tests
             Assert.Equal(new[] { "90", "80", "False", "30" }, File.ReadAllLines(form.open1.FileName).Skip(5));
 
             File.WriteAllLines(form.open1.FileName, new[] { "text", "yes" });
-            Assert.Throws<FormatException>(() => form.getData());
+            Assert.Equal(new[] { "File is not an FHCS file" }, DialogsShownBy(() => form.getData()));
+            // The file is closed again.
+            File.Open(form.open1.FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
+        public void CancellingTheOpenDialogOpensNothing()
+        {
+            string file = PathOf("doc.fhcs");
+            File.WriteAllLines(file, new[] { "opened", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+            form.open1.FileName = file;
+            form.getData();
+            File.WriteAllLines(file, new[] { "changed on disk", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+
+            Assert.Equal(new[] { "Open" }, DialogsShownBy(() => form.OpenToolStripMenuItem_Click(null, EventArgs.Empty)));
+            Assert.Equal("opened", form.txtTextBox.Text);
+
+            form.txtTextBox.Text = "unsaved";
+            form.OpenToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.Equal(new[] { "Open" }, DialogsShownBy(() => frmOpenWarning.Default.btnNo_Click(null, EventArgs.Empty)));
+            Assert.Equal("unsaved", form.txtTextBox.Text);
+            Assert.True(IsOpen<frmOpenWarning>());
+
+            // Saved under another name since the open: Yes saves there, and the cancelled open loads nothing.
+            form.sve1.FileName = PathOf("copy.fhcs");
+            Assert.Equal(new[] { "Open" }, DialogsShownBy(() => frmOpenWarning.Default.btnYes_Click(null, EventArgs.Empty)));
+            Assert.Equal("unsaved", form.txtTextBox.Text);
+            Assert.Equal("unsaved", File.ReadAllLines(PathOf("copy.fhcs"))[0]);
+            Assert.Equal(PathOf("copy"), form.Text);
+            Assert.False(IsOpen<frmOpenWarning>());
         }
 
         [Fact]
@@ -111,6 +191,11 @@ namespace File_Handling.Tests
         {
             form.txtTextBox.Text = "unsaved";
             form.OpenToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.True(IsOpen<frmOpenWarning>());
+
+            // Yes on a document with no name: cancelling its Save As saves nothing and opens nothing.
+            Assert.Equal(new[] { "Save Document" }, DialogsShownBy(() => frmOpenWarning.Default.btnYes_Click(null, EventArgs.Empty)));
+            Assert.Equal("File Handling*", form.Text);
             Assert.True(IsOpen<frmOpenWarning>());
 
             frmOpenWarning.Default.btnCancel_Click(null, EventArgs.Empty);
@@ -177,6 +262,13 @@ namespace File_Handling.Tests
             Assert.True(IsOpen<frmAbout>());
             frmAbout.Default.Button1_Click(null, EventArgs.Empty);
             Assert.False(IsOpen<frmAbout>());
+
+            // A first About window built with new is the shared one until it is closed.
+            frmAbout first = new frmAbout();
+            first.Show();
+            first.Button1_Click(null, EventArgs.Empty);
+            form.AboutFileHandlingToolStripMenuItem_Click(null, EventArgs.Empty);
+            Assert.True(IsOpen<frmAbout>());
         }
     }
 }

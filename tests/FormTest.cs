@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -51,10 +52,11 @@ namespace File_Handling.Tests
 
         protected static bool IsOpen<T>() where T : Form => Application.OpenForms.OfType<T>().Any(f => f.Visible);
 
-        // Runs the action and closes the message box it shows from a timer of this thread; returns the box's text, or null.
-        protected static string MessageShownBy(Action action)
+        // Runs the action and closes each dialog or message box it shows from a timer of this thread, as Cancel does;
+        // returns their texts in order: a message box's message, a file dialog's title.
+        protected static string[] DialogsShownBy(Action action)
         {
-            string message = null;
+            var shown = new List<string>();
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
@@ -63,13 +65,14 @@ namespace File_Handling.Tests
                     if (box == null)
                         return;
                     // Mono's message box is a form that keeps its text in this field.
-                    message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    FieldInfo message = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    shown.Add(message == null ? box.Text : (string)message.GetValue(box));
                     box.Close();
                 };
                 timer.Start();
                 action();
             }
-            return message;
+            return shown.ToArray();
         }
     }
 }

@@ -46,15 +46,13 @@ namespace File_Handling.Tests
             File.WriteAllText(PathOf("notes.txt"), "not a picture");
             Image before = form.pic1.Image;
 
-            string message = MessageShownBy(() => form.pic1_DragDrop(form.pic1, FileDrag(PathOf("notes.txt"))));
-            Assert.Equal("File is not a bitmap image", message);
+            Assert.Equal(new[] { "File is not a bitmap image" }, DialogsShownBy(() => form.pic1_DragDrop(form.pic1, FileDrag(PathOf("notes.txt")))));
             Assert.Same(before, form.pic1.Image);
 
             Clipboard.SetFileDropList(Files(PathOf("notes.txt")));
             form.pic1_MouseEnter(form.pic1, EventArgs.Empty);
             Assert.False(form.PasteToolStripMenuItem.Enabled);
-            message = MessageShownBy(() => form.PasteToolStripMenuItem_Click(null, EventArgs.Empty));
-            Assert.Equal("File is not a bitmap image", message);
+            Assert.Equal(new[] { "File is not a bitmap image" }, DialogsShownBy(() => form.PasteToolStripMenuItem_Click(null, EventArgs.Empty)));
             Assert.Same(before, form.pic1.Image);
         }
 
@@ -82,6 +80,11 @@ namespace File_Handling.Tests
             form.pic1_MouseEnter(form.pic1, EventArgs.Empty);
             Assert.False(form.PasteToolStripMenuItem.Enabled);
 
+            // A copied file that is gone since has nothing to paste.
+            Clipboard.SetFileDropList(Files(PathOf("gone.png")));
+            form.pic1_MouseEnter(form.pic1, EventArgs.Empty);
+            Assert.False(form.PasteToolStripMenuItem.Enabled);
+
             Clipboard.SetFileDropList(Files(ImageFile("first.png", 5, 5), ImageFile("last.png", 300, 20)));
             form.pic1_MouseEnter(form.pic1, EventArgs.Empty);
             Assert.True(form.PasteToolStripMenuItem.Enabled);
@@ -92,6 +95,15 @@ namespace File_Handling.Tests
             Assert.Equal(new Size(300, 20), form.pic1.Image.Size);
             Assert.Equal(PictureBoxSizeMode.Zoom, form.pic1.SizeMode);
             Assert.True(form.CutToolStripMenuItem.Enabled && form.CopyToolStripMenuItem.Enabled && form.SaveImageToolStripMenuItem.Enabled);
+        }
+
+        [Fact]
+        public void SaveImageAsksForAFileAndCancelWritesNothing()
+        {
+            File.WriteAllText(PathOf("earlier.png"), "saved before");
+            form.sveImage1.FileName = PathOf("earlier.png");
+            Assert.Equal(new[] { "Save As" }, DialogsShownBy(() => form.SaveImageToolStripMenuItem_Click(null, EventArgs.Empty)));
+            Assert.Equal("saved before", File.ReadAllText(PathOf("earlier.png")));
         }
 
         [Fact]
