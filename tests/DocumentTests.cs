@@ -22,6 +22,10 @@ namespace File_Handling.Tests
             Assert.Equal(50, form.trackBar.Value);
         }
 
+        // The lines of a saved file with this text, rdo1 checked, "Mac", a 90x80 box, no picture and the slider at 30.
+        private static string[] FileWithoutAPicture(string text) =>
+            new[] { text, "True", "False", "False", "Mac", "90", "80", "False", "30" };
+
         [Fact]
         public void StartWithAFileOpensIt()
         {
@@ -29,7 +33,7 @@ namespace File_Handling.Tests
             foreach (bool quoted in new[] { true, false })
             {
                 string name = quoted ? "quoted" : "plain", file = PathOf(name + ".fhcs");
-                File.WriteAllLines(file, new[] { "text", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+                File.WriteAllLines(file, FileWithoutAPicture("text"));
                 string argument = quoted ? "\\\"" + file + "\\\"" : file;
                 using (Process program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(frmFileHandling).Assembly.Location + "\" " + argument) { UseShellExecute = false }))
                 {
@@ -142,7 +146,7 @@ namespace File_Handling.Tests
         public void OpenReadsAFileWithoutAPictureAndRefusesAMalformedOne()
         {
             form.open1.FileName = PathOf("plain.fhcs");
-            File.WriteAllLines(form.open1.FileName, new[] { "text", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+            File.WriteAllLines(form.open1.FileName, FileWithoutAPicture("text"));
             form.getData();
             Assert.Null(form.pic1.Image);
             Assert.False(form.CutToolStripMenuItem.Enabled);
@@ -163,10 +167,10 @@ namespace File_Handling.Tests
         public void CancellingTheOpenDialogOpensNothing()
         {
             string file = PathOf("doc.fhcs");
-            File.WriteAllLines(file, new[] { "opened", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+            File.WriteAllLines(file, FileWithoutAPicture("opened"));
             form.open1.FileName = file;
             form.getData();
-            File.WriteAllLines(file, new[] { "changed on disk", "True", "False", "False", "Mac", "90", "80", "False", "30" });
+            File.WriteAllLines(file, FileWithoutAPicture("changed on disk"));
 
             Assert.Equal(new[] { "Open" }, DialogsShownBy(() => form.OpenToolStripMenuItem_Click(null, EventArgs.Empty)));
             Assert.Equal("opened", form.txtTextBox.Text);
