@@ -296,12 +296,12 @@ namespace File_Handling
             //
             //sve1
             //
-            this.sve1.Filter = "ELRAVIA file|*.elravia|All files|*.txt";
+            this.sve1.Filter = "FHCS file|*.fhcs|All files|*.txt";
             this.sve1.Title = "Save Document";
             //
             //open1
             //
-            this.open1.Filter = "ELRAVIA file|*.elravia";
+            this.open1.Filter = "FHCS file|*.fhcs";
             //
             //pic1
             //
