@@ -194,7 +194,7 @@ namespace File_Handling
             this.ToolStripSaveAsButton.Name = "ToolStripSaveAsButton";
             this.ToolStripSaveAsButton.Size = new System.Drawing.Size(37, 36);
             this.ToolStripSaveAsButton.Text = "Save As";
-            this.ToolStripSaveAsButton.Click += new System.EventHandler(this.ToolStripSaveASButton_Click);
+            this.ToolStripSaveAsButton.Click += new System.EventHandler(this.ToolStripSaveAsButton_Click);
             //
             //ToolStripOpenButton
             //
@@ -205,7 +205,7 @@ namespace File_Handling
             this.ToolStripOpenButton.Name = "ToolStripOpenButton";
             this.ToolStripOpenButton.Size = new System.Drawing.Size(37, 36);
             this.ToolStripOpenButton.Text = "Open";
-            this.ToolStripOpenButton.Click += new System.EventHandler(this.ToolStripopenButton_Click);
+            this.ToolStripOpenButton.Click += new System.EventHandler(this.ToolStripOpenButton_Click);
             //
             //lblTextLabel
             //
@@ -541,7 +541,7 @@ namespace File_Handling
             }
         }
 
-        public void ToolStripSaveASButton_Click(object sender, EventArgs e)
+        public void ToolStripSaveAsButton_Click(object sender, EventArgs e)
         {
             saveAsDocument(false);
         }
@@ -571,7 +571,7 @@ namespace File_Handling
             }
         }
 
-        public void ToolStripopenButton_Click(object sender, EventArgs e)
+        public void ToolStripOpenButton_Click(object sender, EventArgs e)
         {
             openDocument();
         }

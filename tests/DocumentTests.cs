@@ -93,7 +93,7 @@ namespace File_Handling.Tests
             form.sve1.FileName = PathOf("doc.fhcs");
             form.SaveToolStripMenuItem_Click(null, EventArgs.Empty);
             form.txtTextBox.Text = "not saved";
-            Assert.Equal(new[] { "Save Document" }, DialogsShownBy(() => form.ToolStripSaveASButton_Click(null, EventArgs.Empty)));
+            Assert.Equal(new[] { "Save Document" }, DialogsShownBy(() => form.ToolStripSaveAsButton_Click(null, EventArgs.Empty)));
             Assert.Equal("", File.ReadAllLines(PathOf("doc.fhcs"))[0]);
             Assert.Equal(PathOf("doc") + "*", form.Text);
         }
