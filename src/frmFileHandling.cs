@@ -484,7 +484,7 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmFileHandling();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed; ;
+                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;
@@ -501,7 +501,7 @@ namespace File_Handling
             defaultInstance = null;
         }
 
-        public frmFileHandling() : base()
+        public frmFileHandling()
         {
             InitializeComponent();
             // Routing the first instance into Default means the warning forms, which go through
@@ -610,8 +610,8 @@ namespace File_Handling
             fileWriter.WriteLine(rdo2.Checked);
             fileWriter.WriteLine(chk1.Checked);
             fileWriter.WriteLine(cbo1.Text);
-            fileWriter.WriteLine(Convert.ToString(pictureWidth));
-            fileWriter.WriteLine(Convert.ToString(pictureHeight));
+            fileWriter.WriteLine(pictureWidth);
+            fileWriter.WriteLine(pictureHeight);
             if(hasPicture)
             {
                 fileWriter.WriteLine("True");
@@ -623,7 +623,7 @@ namespace File_Handling
             {
                 fileWriter.WriteLine("False");
             }
-            fileWriter.WriteLine(Convert.ToString(trackBar.Value));
+            fileWriter.WriteLine(trackBar.Value);
             fileWriter.Close();
             // Setting the title to the bare file name also drops any "*".
             Text = getFileName(sve1.FileName);
@@ -641,15 +641,12 @@ namespace File_Handling
         //This function turns a bitmap into a base 64 string
         private string BitmapToString(Bitmap bmp)
         {
-            string str;
             try
             {
-                str = "";
                 MemoryStream ms = new MemoryStream();
                 // The picture is always stored as PNG, whatever format it came from.
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                str = Convert.ToBase64String(ms.ToArray());
-                return str;
+                return Convert.ToBase64String(ms.ToArray());
             }
             catch (Exception)
             {
@@ -672,13 +669,11 @@ namespace File_Handling
         public string getFileName(string filepath)
         {
             // Assume the file path names from the dialog box given
-            string fileName = "";
             // Example: for "C:\docs\notes.fhcs", the last '\' is at 7 and the '.' at 13, so
             // Substring(8, 5) gives "notes". The path must contain a '.' after its last '\'.
             int firstchar = filepath.LastIndexOf ("\\");
             int lastchar = filepath.LastIndexOf(".");
-            fileName = filepath.Substring(firstchar + 1, lastchar - firstchar -1);
-            return fileName;
+            return filepath.Substring(firstchar + 1, lastchar - firstchar -1);
         }
 
         //This function marks the document as changed and adds the star next to the file name to indicate to the user that there are unsaved changed
@@ -818,8 +813,7 @@ namespace File_Handling
             try
             {
                 MemoryStream ms = new MemoryStream(Convert.FromBase64String(stringImageData));
-                Bitmap bmp = new Bitmap(ms);
-                return bmp;
+                return new Bitmap(ms);
             }
             catch(Exception)
             {

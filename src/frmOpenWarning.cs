@@ -119,7 +119,7 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmOpenWarning();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed; ;
+                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;
