@@ -855,7 +855,7 @@ namespace File_Handling
                     pictureBox.Image = Image.FromFile(fileList[0]);
                     // Larger pictures are zoomed to fit the box, and smaller ones are shown
                     // centred at their own size.
-                    if (pictureBox.Image.Height > pictureHeight | pictureBox.Image.Width > pictureWidth)
+                    if (pictureBox.Image.Height > pictureHeight || pictureBox.Image.Width > pictureWidth)
                     {
                         pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
                     }
@@ -934,7 +934,7 @@ namespace File_Handling
                 // GetImage returns null when the clipboard holds no bitmap. Reading Height then
                 // throws, and that throw sends control to the file-list route in the catch.
                 pic1.Image = Clipboard.GetImage();
-                if (pic1.Image.Height > pictureHeight | pic1.Image.Width > pictureWidth)
+                if (pic1.Image.Height > pictureHeight || pic1.Image.Width > pictureWidth)
                 {
                     pic1.SizeMode = PictureBoxSizeMode.Zoom;
                 }
@@ -956,7 +956,7 @@ namespace File_Handling
                             path = file;
                         }
                         pic1.Image = Image.FromFile(path);
-                        if (pic1.Image.Height > pictureHeight | pic1.Image.Width > pictureWidth)
+                        if (pic1.Image.Height > pictureHeight || pic1.Image.Width > pictureWidth)
                         {
                             pic1.SizeMode = PictureBoxSizeMode.Zoom;
                         }
