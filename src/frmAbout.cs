@@ -92,9 +92,6 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmAbout();
-                    // Closing a form shown with Show disposes it. Clearing the field here makes
-                    // the next access build a new form instead of returning the closed one.
-                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;
@@ -121,6 +118,8 @@ namespace File_Handling
             if (defaultInstance == null)
             {
                 defaultInstance = this;
+                // Closing a form shown with Show disposes it. Clearing the field then makes the
+                // next access build a new form instead of returning the closed one.
                 FormClosed += defaultInstance_FormClosed;
             }
         }

@@ -484,7 +484,6 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmFileHandling();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;

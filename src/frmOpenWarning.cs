@@ -119,7 +119,6 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmOpenWarning();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;

@@ -118,7 +118,6 @@ namespace File_Handling
                 if (defaultInstance == null)
                 {
                     defaultInstance = new frmSaveWarning();
-                    defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
                 return defaultInstance;
